@@ -248,6 +248,7 @@ public class Progress : MonoBehaviour {
 
 		Value0 = 0;
 		Value1 = 0;
+		Value2 = 0;
 		Value3 = 0;
 		Value4 =0;
 		Value5 = 0;
