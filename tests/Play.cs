@@ -12,9 +12,8 @@ static class Play
 	/// <summary>A first start with no save, on the menu.</summary>
 	public static void Fresh()
 	{
-		Engine.Reset();
+		NewProcess();
 		PlayerPrefs.DeleteAll();
-		Console.SetOut(output = new StringWriter());
 		Host.Start();
 	}
 
@@ -44,8 +43,7 @@ static class Play
 	public static void Reload(params (string key, object value)[] values)
 	{
 		Save(values);
-		Engine.Reset();
-		Console.SetOut(output = new StringWriter());
+		NewProcess();
 		Host.Start();
 		Run("wait 3.2");
 	}
@@ -53,10 +51,16 @@ static class Play
 	/// <summary>The program's own Main on these lines of input.</summary>
 	public static void Launch(params string[] lines)
 	{
-		Engine.Reset();
-		Console.SetOut(output = new StringWriter());
+		NewProcess();
 		Console.SetIn(new StringReader(string.Join("\n", lines)));
 		Host.Main();
+	}
+
+	/// <summary>As a new start of the program: no objects, the save read anew, output captured afresh.</summary>
+	static void NewProcess()
+	{
+		Engine.Reset();
+		Console.SetOut(output = new StringWriter());
 	}
 
 	public static void Run(params string[] commands)
