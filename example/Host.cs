@@ -40,8 +40,8 @@ public static class Host
 			case "click":
 				Click(arg);
 				break;
-			case "wait":
-				Engine.Run(double.Parse(arg, CultureInfo.InvariantCulture));
+			case "wait" when double.TryParse(arg, NumberStyles.Float, CultureInfo.InvariantCulture, out double seconds):
+				Engine.Run(seconds);
 				break;
 			case "key":
 				Engine.keyDown = arg;

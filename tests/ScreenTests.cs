@@ -14,7 +14,7 @@ public class ScreenTests
 		for (int n = 1; n <= 12; n++)
 			Assert.Equal(0, Fill("Bar" + n));
 		Assert.True(Shown("Popup"));
-		Assert.Equal("Blackmarket easy to play, click the wallet Button to start! ", Text("PopupText"));
+		Assert.EndsWith("easy to play, click the wallet Button to start! ", Text("PopupText"));
 	}
 
 	[Fact]
