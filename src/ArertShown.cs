@@ -33,7 +33,7 @@ public class ArertShown : MonoBehaviour {
     {
         displayText = str;
         popup.SetActive(true);
-        // Each call queues its own hide, so an earlier call can close a newer message early.
+        CancelInvoke("HidePopup");
         Invoke("HidePopup", 3);
 
     }
@@ -42,6 +42,7 @@ public class ArertShown : MonoBehaviour {
     {
         displayText = str;
         popup.SetActive(true);      
+        CancelInvoke("HidePopup");
 
 
     }

@@ -533,9 +533,8 @@ public class HiringManager : MonoBehaviour
         {
             ManagerButton[0].GetComponent<Button>().interactable = true;
             string str = "Tired of pressing button? hire manager to do it ";
-            // Shows the one-time hint popup for manager slot 1 while the slot 0 button is
-            // unlocked.
-            ManagerPopupHandle(1, str);
+            // Shows the one-time hint popup for manager slot 0 while its button is unlocked.
+            ManagerPopupHandle(0, str);
 
             // The hint icon only turns on here and is never turned off in Update. It is hidden
             // only when something is bought. It shows only when the flag is exactly "No".

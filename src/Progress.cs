@@ -464,53 +464,53 @@ public class Progress : MonoBehaviour {
 	/// <summary>
 	/// Called by iTween on every tween step with the current value between 0 and 100.
 	/// </summary>
-	public void TweenedSomeValue0(int val)
+	public void TweenedSomeValue0(float val)
 	{
-		Value0 = val;
+		Value0 = (int)val;
 	}
-	public void TweenedSomeValue1(int val)
+	public void TweenedSomeValue1(float val)
 	{
-		Value1 = val;
+		Value1 = (int)val;
 	}
-	public void TweenedSomeValue2(int val)
+	public void TweenedSomeValue2(float val)
 	{
-		Value2 = val;
+		Value2 = (int)val;
 	}
-	public void TweenedSomeValue3(int val)
+	public void TweenedSomeValue3(float val)
 	{
-		Value3 = val;
+		Value3 = (int)val;
 	}
-	public void TweenedSomeValue4(int val)
+	public void TweenedSomeValue4(float val)
 	{
-		Value4 = val;
+		Value4 = (int)val;
 	}
-	public void TweenedSomeValue5(int val)
+	public void TweenedSomeValue5(float val)
 	{
-		Value5 = val;
+		Value5 = (int)val;
 	}
-	public void TweenedSomeValue6(int val)
+	public void TweenedSomeValue6(float val)
 	{
-		Value6 = val;
+		Value6 = (int)val;
 	}
-	public void TweenedSomeValue7(int val)
+	public void TweenedSomeValue7(float val)
 	{
-		Value7 = val;
+		Value7 = (int)val;
 	}
-	public void TweenedSomeValue8(int val)
+	public void TweenedSomeValue8(float val)
 	{
-		Value8 = val;
+		Value8 = (int)val;
 	}
-	public void TweenedSomeValue9(int val)
+	public void TweenedSomeValue9(float val)
 	{
-		Value9 = val;
+		Value9 = (int)val;
 	}
-	public void TweenedSomeValue10(int val)
+	public void TweenedSomeValue10(float val)
 	{
-		Value10 = val;
+		Value10 = (int)val;
 	}
-	public void TweenedSomeValue11(int val)
+	public void TweenedSomeValue11(float val)
 	{
-		Value11 = val;
+		Value11 = (int)val;
 	}
 
 	/// <summary>

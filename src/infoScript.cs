@@ -61,11 +61,12 @@ public class infoScript : MonoBehaviour {
 
             System.DateTime currTime = System.DateTime.Now;
             int nowSec = currTime.Hour * 60 * 60 + currTime.Minute * 60 + currTime.Second;
+            GoToMaximize();
 
         } else {
             Debug.Log("Focus ==="+(focusCounter++));
 
-            GoToMaximize();
+            GoToMinimize();
 
         }
     }
@@ -79,8 +80,8 @@ public class infoScript : MonoBehaviour {
     }
 
     public void GoToMaximize() {
-        // OnApplicationFocus increments focusCounter before calling here, so this holds from the
-        // first focus loss.
+        // OnApplicationFocus counts each focus loss in focusCounter, so this holds from the first
+        // return after one.
         if (focusCounter >=1) {
             // lastMinimize is set only in GoToMinimize; until then it holds DateTime's default
             // value.
