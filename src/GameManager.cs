@@ -800,62 +800,62 @@ public class GameManager : MonoBehaviour {
 		LblItemQuantity[0].text = ConvertCurrency.FormatPriceValue(item1Quantity).ToString();
 		// Prices are rounded to two places; 12.345 is shown as 12.35 or 12.34 depending on binary
 		// float representation.
-		LblItemPrice[0].text = Math.Round((double)PriceCalculate[0],2).ToString();
+		LblItemPrice[0].text = Math.Round(PriceCalculate[0],2).ToString();
 		LblQuntityMultiply [0].text = ("x " + pQuantity).ToString ();
 		LblItemTopScore[0].text = ConvertCurrency.FormatPriceValue(Earning1).ToString();
 
 		LblItemQuantity[1].text = ConvertCurrency.FormatPriceValue(item2Quantity).ToString();
-		LblItemPrice[1].text = Math.Round((double)PriceCalculate[1],2).ToString();
+		LblItemPrice[1].text = Math.Round(PriceCalculate[1],2).ToString();
 		LblQuntityMultiply [1].text = ("x " + pQuantity).ToString ();
 		LblItemTopScore[1].text = ConvertCurrency.FormatPriceValue(Earning2).ToString();
 
 		LblItemQuantity[2].text =ConvertCurrency.FormatPriceValue( item3Quantity).ToString();
-		LblItemPrice[2].text =  Math.Round((double)PriceCalculate[2],2).ToString();
+		LblItemPrice[2].text =  Math.Round(PriceCalculate[2],2).ToString();
 		LblQuntityMultiply [2].text = ("x " + pQuantity).ToString ();
 		LblItemTopScore[2].text = ConvertCurrency.FormatPriceValue(Earning3).ToString();
 
 		LblItemQuantity[3].text = ConvertCurrency.FormatPriceValue(item4Quantity).ToString();
-		LblItemPrice[3].text =  Math.Round((double)PriceCalculate[3],2).ToString();
+		LblItemPrice[3].text =  Math.Round(PriceCalculate[3],2).ToString();
 		LblQuntityMultiply [3].text = ("x " + pQuantity).ToString ();
 		LblItemTopScore[3].text = ConvertCurrency.FormatPriceValue(Earning4).ToString();
 
 		LblItemQuantity[4].text = ConvertCurrency.FormatPriceValue(item5Quantity).ToString();
-		LblItemPrice[4].text =  Math.Round((double)PriceCalculate[4],2).ToString();
+		LblItemPrice[4].text =  Math.Round(PriceCalculate[4],2).ToString();
 		LblQuntityMultiply [4].text = ("x " + pQuantity).ToString ();
 		LblItemTopScore[4].text = ConvertCurrency.FormatPriceValue(Earning5).ToString();
 
 		LblItemQuantity[5].text = ConvertCurrency.FormatPriceValue(item6Quantity).ToString();
-		LblItemPrice[5].text =Math.Round((double)PriceCalculate[5],2).ToString();
+		LblItemPrice[5].text =Math.Round(PriceCalculate[5],2).ToString();
 		LblQuntityMultiply [5].text = ("x " + pQuantity).ToString ();
 		LblItemTopScore[5].text = ConvertCurrency.FormatPriceValue(Earning6).ToString();
 
 		LblItemQuantity[6].text = ConvertCurrency.FormatPriceValue(item7Quantity).ToString();
-		LblItemPrice[6].text =  Math.Round((double)PriceCalculate[6],2).ToString();
+		LblItemPrice[6].text =  Math.Round(PriceCalculate[6],2).ToString();
 		LblQuntityMultiply [6].text = ("x " + pQuantity).ToString ();
 		LblItemTopScore[6].text = ConvertCurrency.FormatPriceValue(Earning7).ToString();
 
 		LblItemQuantity[7].text = ConvertCurrency.FormatPriceValue(item8Quantity).ToString();
-		LblItemPrice[7].text =  Math.Round((double)PriceCalculate[7],2).ToString();
+		LblItemPrice[7].text =  Math.Round(PriceCalculate[7],2).ToString();
 		LblQuntityMultiply [7].text = ("x " + pQuantity).ToString ();
 		LblItemTopScore[7].text = ConvertCurrency.FormatPriceValue(Earning8).ToString();
 
 		LblItemQuantity[8].text = ConvertCurrency.FormatPriceValue(item9Quantity).ToString();
-		LblItemPrice[8].text = Math.Round((double)PriceCalculate[8],2).ToString();
+		LblItemPrice[8].text = Math.Round(PriceCalculate[8],2).ToString();
 		LblQuntityMultiply [8].text = ("x " + pQuantity).ToString ();
 		LblItemTopScore[8].text = ConvertCurrency.FormatPriceValue(Earning9).ToString();
 
 		LblItemQuantity[9].text = ConvertCurrency.FormatPriceValue(item10Quantity).ToString();
-		LblItemPrice[9].text =  Math.Round((double)PriceCalculate[9],2).ToString();
+		LblItemPrice[9].text =  Math.Round(PriceCalculate[9],2).ToString();
 		LblQuntityMultiply [9].text = ("x " + pQuantity).ToString ();
 		LblItemTopScore[9].text = ConvertCurrency.FormatPriceValue(Earning10).ToString();
 
 		LblItemQuantity[10].text =ConvertCurrency.FormatPriceValue(item11Quantity).ToString();
-		LblItemPrice[10].text =  Math.Round((double)PriceCalculate[10],2).ToString();
+		LblItemPrice[10].text =  Math.Round(PriceCalculate[10],2).ToString();
 		LblQuntityMultiply [10].text = ("x " + pQuantity).ToString ();
 		LblItemTopScore[10].text = ConvertCurrency.FormatPriceValue(Earning11).ToString();
 
 		LblItemQuantity[11].text = ConvertCurrency.FormatPriceValue(item12Quantity).ToString() ;
-		LblItemPrice[11].text =  Math.Round((double)PriceCalculate[11],2).ToString();
+		LblItemPrice[11].text =  Math.Round(PriceCalculate[11],2).ToString();
 		LblQuntityMultiply [11].text = ("x " + pQuantity).ToString ();
 		LblItemTopScore[11].text = ConvertCurrency.FormatPriceValue(Earning12).ToString();
 	}

@@ -33,7 +33,7 @@ public class Progress : MonoBehaviour {
 			// The null guard lets the property be read or written before Start has cached the
 			// image.
 			if (pgImag[0]!=null)
-				return (int)(pgImag[0].fillAmount * (float)100);
+				return (int)(pgImag[0].fillAmount * 100);
 			else
 				return 0;
 		}
@@ -42,7 +42,7 @@ public class Progress : MonoBehaviour {
 		set
 		{
 			if(pgImag[0]!=null)
-				pgImag[0].fillAmount = (float)value / (float)100;
+				pgImag[0].fillAmount = (float)value / 100;
 
 		}
 	}
@@ -52,14 +52,14 @@ public class Progress : MonoBehaviour {
 		{
 
 			if (pgImag[1]!=null)
-				return (int)(pgImag[1].fillAmount * (float)100);
+				return (int)(pgImag[1].fillAmount * 100);
 			else
 				return 0;
 		}
 		set
 		{
 			if(pgImag[1]!=null)
-				pgImag[1].fillAmount = (float)value / (float)100;
+				pgImag[1].fillAmount = (float)value / 100;
 
 		}
 	}
@@ -69,14 +69,14 @@ public class Progress : MonoBehaviour {
 		{
 
 			if (pgImag[2]!=null)
-				return (int)(pgImag[2].fillAmount * (float)100);
+				return (int)(pgImag[2].fillAmount * 100);
 			else
 				return 0;
 		}
 		set
 		{
 			if(pgImag[2]!=null)
-				pgImag[2].fillAmount = (float)value / (float)100;
+				pgImag[2].fillAmount = (float)value / 100;
 
 		}
 	}
@@ -86,14 +86,14 @@ public class Progress : MonoBehaviour {
 		{
 
 			if (pgImag[3]!=null)
-				return (int)(pgImag[3].fillAmount * (float)100);
+				return (int)(pgImag[3].fillAmount * 100);
 			else
 				return 0;
 		}
 		set
 		{
 			if(pgImag[3]!=null)
-				pgImag[3].fillAmount = (float)value / (float)100;
+				pgImag[3].fillAmount = (float)value / 100;
 
 		}
 	}
@@ -103,14 +103,14 @@ public class Progress : MonoBehaviour {
 		{
 
 			if (pgImag[4]!=null)
-				return (int)(pgImag[4].fillAmount * (float)100);
+				return (int)(pgImag[4].fillAmount * 100);
 			else
 				return 0;
 		}
 		set
 		{
 			if(pgImag[4]!=null)
-				pgImag[4].fillAmount = (float)value / (float)100;
+				pgImag[4].fillAmount = (float)value / 100;
 			
 		}
 	}
@@ -120,14 +120,14 @@ public class Progress : MonoBehaviour {
 		{
 
 			if (pgImag[5]!=null)
-				return (int)(pgImag[5].fillAmount * (float)100);
+				return (int)(pgImag[5].fillAmount * 100);
 			else
 				return 0;
 		}
 		set
 		{
 			if(pgImag[5]!=null)
-				pgImag[5].fillAmount = (float)value / (float)100;
+				pgImag[5].fillAmount = (float)value / 100;
 
 		}
 	}
@@ -137,14 +137,14 @@ public class Progress : MonoBehaviour {
 		{
 
 			if (pgImag[6]!=null)
-				return (int)(pgImag[6].fillAmount * (float)100);
+				return (int)(pgImag[6].fillAmount * 100);
 			else
 				return 0;
 		}
 		set
 		{
 			if(pgImag[6]!=null)
-				pgImag[6].fillAmount = (float)value / (float)100;
+				pgImag[6].fillAmount = (float)value / 100;
 
 		}
 	}
@@ -154,14 +154,14 @@ public class Progress : MonoBehaviour {
 		{
 
 			if (pgImag[7]!=null)
-				return (int)(pgImag[7].fillAmount * (float)100);
+				return (int)(pgImag[7].fillAmount * 100);
 			else
 				return 0;
 		}
 		set
 		{
 			if(pgImag[7]!=null)
-				pgImag[7].fillAmount = (float)value / (float)100;
+				pgImag[7].fillAmount = (float)value / 100;
 
 		}
 	}
@@ -171,14 +171,14 @@ public class Progress : MonoBehaviour {
 		{
 
 			if (pgImag[8]!=null)
-				return (int)(pgImag[8].fillAmount * (float)100);
+				return (int)(pgImag[8].fillAmount * 100);
 			else
 				return 0;
 		}
 		set
 		{
 			if(pgImag[8]!=null)
-				pgImag[8].fillAmount = (float)value / (float)100;
+				pgImag[8].fillAmount = (float)value / 100;
 
 		}
 	}
@@ -188,14 +188,14 @@ public class Progress : MonoBehaviour {
 		{
 
 			if (pgImag[9]!=null)
-				return (int)(pgImag[9].fillAmount * (float)100);
+				return (int)(pgImag[9].fillAmount * 100);
 			else
 				return 0;
 		}
 		set
 		{
 			if(pgImag[9]!=null)
-				pgImag[9].fillAmount =(float)value / (float)100;
+				pgImag[9].fillAmount =(float)value / 100;
 
 		}
 	}
@@ -205,14 +205,14 @@ public class Progress : MonoBehaviour {
 		{
 
 			if (pgImag[10]!=null)
-				return (int)(pgImag[10].fillAmount * (float)100);
+				return (int)(pgImag[10].fillAmount * 100);
 			else
 				return 0;
 		}
 		set
 		{
 			if(pgImag[10]!=null)
-				pgImag[10].fillAmount = (float)value / (float)100;
+				pgImag[10].fillAmount = (float)value / 100;
 
 		}
 	}
@@ -222,14 +222,14 @@ public class Progress : MonoBehaviour {
 		{
 
 			if (pgImag[11]!=null)
-				return (int)(pgImag[11].fillAmount * (float)100);
+				return (int)(pgImag[11].fillAmount * 100);
 			else
 				return 0;
 		}
 		set
 		{
 			if(pgImag[11]!=null)
-				pgImag[11].fillAmount = (float)value / (float)100;
+				pgImag[11].fillAmount = (float)value / 100;
 
 		}
 	}
