@@ -29,7 +29,6 @@ public class GameManager : MonoBehaviour {
 	public GameObject[] smallBarImage;
 	public Text lblTotalEarning;
 	public Text lblTotalQuantity;
-	string Item;
 	public static int item1Quantity;
 	public static float item1Price;
 	public static float item1RateMutiply = 1f;
@@ -91,7 +90,6 @@ public class GameManager : MonoBehaviour {
 	public static float Earning12;
 	Progress prg;
 	OpenBusiness ob;
-	int temVal=0;
 	/// <summary>
 	/// Units bought per purchase; valid values are 1, 10 and 100, and every shown price is
 	/// multiplied by it.
@@ -215,8 +213,7 @@ public class GameManager : MonoBehaviour {
 	/// </summary>
 	public void OnItemClick(string str)
 	{
-		Item = str;
-		StartCoroutine (ItemClick(Item));
+		StartCoroutine (ItemClick(str));
 	}
 
 	/// <summary>
@@ -228,7 +225,6 @@ public class GameManager : MonoBehaviour {
 		GameVarManager.SetVariable ();
 		switch (item) {
 		case "Item1":
-			temVal = 1;
 			clickButton [0].GetComponent<Button> ().interactable = false;
 			// A missing "ProgressTime1" key reads as 0, so the payout is invoked almost at once
 			// and the bar gets a zero duration.
@@ -357,11 +353,9 @@ public class GameManager : MonoBehaviour {
 		GameVarManager.SetVariable ();
 		switch (item) {
 		case "Item1":
-			float tPrice1 = 0;
 			// Worked example: a price of 4 with a multiplier of 10 costs 40, and the total can go
 			// negative if this is called without the Update gate.
-			tPrice1 = item1Price * pQuantity;
-			tEarning -= tPrice1;
+			tEarning -= item1Price * pQuantity;
 			AudioManager.buttonEffect2 ();
 			Debug.Log ("Calclate Price is ==" + tEarning);
 			// The rise is random between a floor of 0.22 and "incrValue1", each scaled by the
@@ -385,9 +379,7 @@ public class GameManager : MonoBehaviour {
 			}
 			break;
 		case "Item2":
-			float tPrice2 = 0;
-			tPrice2 = item2Price * pQuantity;
-			tEarning -= tPrice2;
+			tEarning -= item2Price * pQuantity;
 			AudioManager.buttonEffect2 ();
 			item2Price += UnityEngine.Random.Range ((float)30 * pQuantity, PlayerPrefs.GetFloat ("incrValue2") * pQuantity);
 			item2Quantity =item2Quantity +pQuantity;
@@ -407,9 +399,7 @@ public class GameManager : MonoBehaviour {
 			break;
 
 		case "Item3":
-			float tPrice3 = 0;
-			tPrice3 = item3Price * pQuantity;
-			tEarning -= tPrice3;
+			tEarning -= item3Price * pQuantity;
 			AudioManager.buttonEffect2 ();
 			item3Price += UnityEngine.Random.Range ((float)100 * pQuantity, PlayerPrefs.GetFloat ("incrValue3") * pQuantity);
 			item3Quantity = item3Quantity+pQuantity;
@@ -423,9 +413,7 @@ public class GameManager : MonoBehaviour {
 			break;
 
 		case "Item4":
-			float tPrice4 = 0;
-			tPrice4 = item4Price * pQuantity;
-			tEarning -= tPrice4;
+			tEarning -= item4Price * pQuantity;
 			AudioManager.buttonEffect2 ();
 			item4Price += UnityEngine.Random.Range ((float)1269 * pQuantity, PlayerPrefs.GetFloat ("incrValue4") * pQuantity);
 			item4Quantity =item4Quantity+pQuantity;
@@ -442,9 +430,7 @@ public class GameManager : MonoBehaviour {
 			break;
 
 		case "Item5":
-			float tPrice5 = 0;
-			tPrice5 = item5Price * pQuantity;
-			tEarning -= tPrice5;
+			tEarning -= item5Price * pQuantity;
 			AudioManager.buttonEffect2 ();
 			item5Price += UnityEngine.Random.Range ((float)23935 * pQuantity, PlayerPrefs.GetFloat ("incrValue5") * pQuantity);
 			item5Quantity =item5Quantity+pQuantity;
@@ -459,9 +445,7 @@ public class GameManager : MonoBehaviour {
 			break;
 
 		case "Item6":
-			float tPrice6 = 0;
-			tPrice6 = item6Price * pQuantity;
-			tEarning -= tPrice6;
+			tEarning -= item6Price * pQuantity;
 			AudioManager.buttonEffect2 ();
 			item6Price +=UnityEngine.Random.Range ((float)23935 * pQuantity, PlayerPrefs.GetFloat ("incrValue6") * pQuantity);
 			item6Quantity =item6Quantity+pQuantity;
@@ -476,9 +460,7 @@ public class GameManager : MonoBehaviour {
 			break;
 
 		case "Item7":
-			float tPrice7 = 0;
-			tPrice7 = item7Price * pQuantity;
-			tEarning -= tPrice7;
+			tEarning -= item7Price * pQuantity;
 			AudioManager.buttonEffect2 ();
 			item7Price += UnityEngine.Random.Range ((float)23935 * pQuantity, PlayerPrefs.GetFloat ("incrValue7") * pQuantity);
 			item7Quantity =item7Quantity+pQuantity;
@@ -493,9 +475,7 @@ public class GameManager : MonoBehaviour {
 			break;
 
 		case "Item8":
-			float tPrice8 = 0;
-			tPrice8 = item8Price * pQuantity;
-			tEarning -= tPrice8;
+			tEarning -= item8Price * pQuantity;
 			AudioManager.buttonEffect2 ();
 			item8Price +=UnityEngine.Random.Range ((float)23935 * pQuantity, PlayerPrefs.GetFloat ("incrValue8") * pQuantity);
 			item8Quantity =item8Quantity+pQuantity;
@@ -510,9 +490,7 @@ public class GameManager : MonoBehaviour {
 			break;
 
 		case "Item9":
-			float tPrice9 = 0;
-			tPrice9 = item9Price * pQuantity;
-			tEarning -= tPrice9;
+			tEarning -= item9Price * pQuantity;
 			AudioManager.buttonEffect2 ();
 			item9Price += UnityEngine.Random.Range ((float)23935 * pQuantity, PlayerPrefs.GetFloat ("incrValue9") * pQuantity);
 			item9Quantity =item9Quantity+pQuantity;
@@ -529,9 +507,7 @@ public class GameManager : MonoBehaviour {
 			break;
 
 		case "Item10":
-			float tPrice10 = 0;
-			tPrice10 = item10Price * pQuantity;
-			tEarning -= tPrice10;
+			tEarning -= item10Price * pQuantity;
 			AudioManager.buttonEffect2 ();
 			item10Price += UnityEngine.Random.Range ((float)239350 * pQuantity, PlayerPrefs.GetFloat ("incrValue10") * pQuantity);
 			item10Quantity =item10Quantity+pQuantity;
@@ -546,9 +522,7 @@ public class GameManager : MonoBehaviour {
 			break;
 
 		case "Item11":
-			float tPrice11 = 0;
-			tPrice11 = item11Price * pQuantity;
-			tEarning -= tPrice11;
+			tEarning -= item11Price * pQuantity;
 			AudioManager.buttonEffect2 ();
 			item11Price += UnityEngine.Random.Range ((float)2393500 * pQuantity, PlayerPrefs.GetFloat ("incrValue11") * pQuantity);
 			item11Quantity =item11Quantity+pQuantity;
@@ -563,9 +537,7 @@ public class GameManager : MonoBehaviour {
 			break;
 
 		case "Item12":
-			float tPrice12 = 0;
-			tPrice12 = item12Price * pQuantity;
-			tEarning -= tPrice12;
+			tEarning -= item12Price * pQuantity;
 			AudioManager.buttonEffect2 ();
 			item12Price +=UnityEngine.Random.Range ((float)23935000 * pQuantity, PlayerPrefs.GetFloat ("incrValue12") * pQuantity);
 			item12Quantity = item12Quantity+pQuantity;

@@ -107,10 +107,6 @@ public class OpenBusiness : MonoBehaviour
         int i = 0;
         // Decrements before formatting, so the label shows the time left after this second.
         GameVarManager.itemProgreeTime[i] = GameVarManager.itemProgreeTime[i] - 1;
-        // Despite their names, minuts and sec both hold the raw remaining seconds. Only minuts is
-        // used, for the end check.
-        float minuts = GameVarManager.itemProgreeTime[i];
-        float sec = GameVarManager.itemProgreeTime[i];
         CalculateTime(i);
         string strTime = string.Empty;
         // Parts are not zero-padded. For example, 3725 seconds displays as "1:2:5".
@@ -124,7 +120,7 @@ public class OpenBusiness : MonoBehaviour
 
         // Exact float comparison. The timer stops only if the remaining value lands exactly on 0
         // after a decrement of 1.
-        if (minuts == 0)
+        if (GameVarManager.itemProgreeTime[i] == 0)
         {
             // The string must equal this method's own name, or the repeating call keeps running.
             CancelInvoke("CalculateTime" + i);
@@ -138,8 +134,6 @@ public class OpenBusiness : MonoBehaviour
     {
         int i = 1;
         GameVarManager.itemProgreeTime[i] = GameVarManager.itemProgreeTime[i] - 1;
-        float minuts = GameVarManager.itemProgreeTime[i];
-        float sec = GameVarManager.itemProgreeTime[i];
         CalculateTime(i);
         string strTime = string.Empty;
         strTime += (int)Hours;
@@ -150,7 +144,7 @@ public class OpenBusiness : MonoBehaviour
 
         gm.LblItemTime[i].text = strTime.ToString();
 
-        if (minuts == 0)
+        if (GameVarManager.itemProgreeTime[i] == 0)
         {
             CancelInvoke("CalculateTime" + i);
             GameVarManager.itemProgreeTime[i] = PlayerPrefs.GetFloat("ProgressTime" + (i + 1));
@@ -161,8 +155,6 @@ public class OpenBusiness : MonoBehaviour
     {
         int i = 2;
         GameVarManager.itemProgreeTime[i] = GameVarManager.itemProgreeTime[i] - 1;
-        float minuts = GameVarManager.itemProgreeTime[i];
-        float sec = GameVarManager.itemProgreeTime[i];
         CalculateTime(i);
         string strTime = string.Empty;
         strTime += (int)Hours;
@@ -173,7 +165,7 @@ public class OpenBusiness : MonoBehaviour
 
         gm.LblItemTime[i].text = strTime.ToString();
 
-        if (minuts == 0)
+        if (GameVarManager.itemProgreeTime[i] == 0)
         {
             CancelInvoke("CalculateTime" + i);
             GameVarManager.itemProgreeTime[i] = PlayerPrefs.GetFloat("ProgressTime" + (i + 1));
@@ -184,8 +176,6 @@ public class OpenBusiness : MonoBehaviour
     {
         int i = 3;
         GameVarManager.itemProgreeTime[i] = GameVarManager.itemProgreeTime[i] - 1;
-        float minuts = GameVarManager.itemProgreeTime[i];
-        float sec = GameVarManager.itemProgreeTime[i];
         CalculateTime(i);
         string strTime = string.Empty;
         strTime += (int)Hours;
@@ -196,7 +186,7 @@ public class OpenBusiness : MonoBehaviour
 
         gm.LblItemTime[i].text = strTime.ToString();
 
-        if (minuts == 0)
+        if (GameVarManager.itemProgreeTime[i] == 0)
         {
             CancelInvoke("CalculateTime" + i);
             GameVarManager.itemProgreeTime[i] = PlayerPrefs.GetFloat("ProgressTime" + (i + 1));
@@ -207,8 +197,6 @@ public class OpenBusiness : MonoBehaviour
     {
         int i = 4;
         GameVarManager.itemProgreeTime[i] = GameVarManager.itemProgreeTime[i] - 1;
-        float minuts = GameVarManager.itemProgreeTime[i];
-        float sec = GameVarManager.itemProgreeTime[i];
         CalculateTime(i);
         string strTime = string.Empty;
         strTime += (int)Hours;
@@ -219,7 +207,7 @@ public class OpenBusiness : MonoBehaviour
 
         gm.LblItemTime[i].text = strTime.ToString();
 
-        if (minuts == 0)
+        if (GameVarManager.itemProgreeTime[i] == 0)
         {
             CancelInvoke("CalculateTime" + i);
             GameVarManager.itemProgreeTime[i] = PlayerPrefs.GetFloat("ProgressTime" + (i + 1));
@@ -230,8 +218,6 @@ public class OpenBusiness : MonoBehaviour
     {
         int i = 5;
         GameVarManager.itemProgreeTime[i] = GameVarManager.itemProgreeTime[i] - 1;
-        float minuts = GameVarManager.itemProgreeTime[i];
-        float sec = GameVarManager.itemProgreeTime[i];
         CalculateTime(i);
         string strTime = string.Empty;
         strTime += (int)Hours;
@@ -242,7 +228,7 @@ public class OpenBusiness : MonoBehaviour
 
         gm.LblItemTime[i].text = strTime.ToString();
 
-        if (minuts == 0)
+        if (GameVarManager.itemProgreeTime[i] == 0)
         {
             CancelInvoke("CalculateTime" + i);
             GameVarManager.itemProgreeTime[i] = PlayerPrefs.GetFloat("ProgressTime" + (i + 1));
@@ -253,8 +239,6 @@ public class OpenBusiness : MonoBehaviour
     {
         int i = 6;
         GameVarManager.itemProgreeTime[i] = GameVarManager.itemProgreeTime[i] - 1;
-        float minuts = GameVarManager.itemProgreeTime[i];
-        float sec = GameVarManager.itemProgreeTime[i];
         CalculateTime(i);
         string strTime = string.Empty;
         strTime += (int)Hours;
@@ -265,7 +249,7 @@ public class OpenBusiness : MonoBehaviour
 
         gm.LblItemTime[i].text = strTime.ToString();
 
-        if (minuts == 0)
+        if (GameVarManager.itemProgreeTime[i] == 0)
         {
             CancelInvoke("CalculateTime" + i);
             GameVarManager.itemProgreeTime[i] = PlayerPrefs.GetFloat("ProgressTime" + (i + 1));
@@ -276,8 +260,6 @@ public class OpenBusiness : MonoBehaviour
     {
         int i = 7;
         GameVarManager.itemProgreeTime[i] = GameVarManager.itemProgreeTime[i] - 1;
-        float minuts = GameVarManager.itemProgreeTime[i];
-        float sec = GameVarManager.itemProgreeTime[i];
         CalculateTime(i);
         string strTime = string.Empty;
         strTime += (int)Hours;
@@ -288,7 +270,7 @@ public class OpenBusiness : MonoBehaviour
 
         gm.LblItemTime[i].text = strTime.ToString();
 
-        if (minuts == 0)
+        if (GameVarManager.itemProgreeTime[i] == 0)
         {
             CancelInvoke("CalculateTime" + i);
             GameVarManager.itemProgreeTime[i] = PlayerPrefs.GetFloat("ProgressTime" + (i + 1));
@@ -299,8 +281,6 @@ public class OpenBusiness : MonoBehaviour
     {
         int i = 8;
         GameVarManager.itemProgreeTime[i] = GameVarManager.itemProgreeTime[i] - 1;
-        float minuts = GameVarManager.itemProgreeTime[i];
-        float sec = GameVarManager.itemProgreeTime[i];
         CalculateTime(i);
         string strTime = string.Empty;
         strTime += (int)Hours;
@@ -311,7 +291,7 @@ public class OpenBusiness : MonoBehaviour
 
         gm.LblItemTime[i].text = strTime.ToString();
 
-        if (minuts == 0)
+        if (GameVarManager.itemProgreeTime[i] == 0)
         {
             CancelInvoke("CalculateTime" + i);
             GameVarManager.itemProgreeTime[i] = PlayerPrefs.GetFloat("ProgressTime" + (i + 1));
@@ -322,8 +302,6 @@ public class OpenBusiness : MonoBehaviour
     {
         int i = 9;
         GameVarManager.itemProgreeTime[i] = GameVarManager.itemProgreeTime[i] - 1;
-        float minuts = GameVarManager.itemProgreeTime[i];
-        float sec = GameVarManager.itemProgreeTime[i];
         CalculateTime(i);
         string strTime = string.Empty;
         strTime += (int)Hours;
@@ -334,7 +312,7 @@ public class OpenBusiness : MonoBehaviour
 
         gm.LblItemTime[i].text = strTime.ToString();
 
-        if (minuts == 0)
+        if (GameVarManager.itemProgreeTime[i] == 0)
         {
             CancelInvoke("CalculateTime" + i);
             GameVarManager.itemProgreeTime[i] = PlayerPrefs.GetFloat("ProgressTime" + (i + 1));
@@ -345,8 +323,6 @@ public class OpenBusiness : MonoBehaviour
     {
         int i = 10;
         GameVarManager.itemProgreeTime[i] = GameVarManager.itemProgreeTime[i] - 1;
-        float minuts = GameVarManager.itemProgreeTime[i];
-        float sec = GameVarManager.itemProgreeTime[i];
         CalculateTime(i);
         string strTime = string.Empty;
         strTime += (int)Hours;
@@ -357,7 +333,7 @@ public class OpenBusiness : MonoBehaviour
 
         gm.LblItemTime[i].text = strTime.ToString();
 
-        if (minuts == 0)
+        if (GameVarManager.itemProgreeTime[i] == 0)
         {
             CancelInvoke("CalculateTime" + i);
             GameVarManager.itemProgreeTime[i] = PlayerPrefs.GetFloat("ProgressTime" + (i + 1));
@@ -368,8 +344,6 @@ public class OpenBusiness : MonoBehaviour
     {
         int i = 11;
         GameVarManager.itemProgreeTime[i] = GameVarManager.itemProgreeTime[i] - 1;
-        float minuts = GameVarManager.itemProgreeTime[i];
-        float sec = GameVarManager.itemProgreeTime[i];
         CalculateTime(i);
         string strTime = string.Empty;
         strTime += (int)Hours;
@@ -380,7 +354,7 @@ public class OpenBusiness : MonoBehaviour
 
         gm.LblItemTime[i].text = strTime.ToString();
 
-        if (minuts == 0)
+        if (GameVarManager.itemProgreeTime[i] == 0)
         {
             CancelInvoke("CalculateTime" + i);
             GameVarManager.itemProgreeTime[i] = PlayerPrefs.GetFloat("ProgressTime" + (i + 1));

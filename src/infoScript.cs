@@ -59,8 +59,6 @@ public class infoScript : MonoBehaviour {
         if (isGameFocus) {
             Debug.Log(pauseCounter++);
 
-            System.DateTime currTime = System.DateTime.Now;
-            int nowSec = currTime.Hour * 60 * 60 + currTime.Minute * 60 + currTime.Second;
             GoToMaximize();
 
         } else {
