@@ -97,7 +97,7 @@ public class GameManager : MonoBehaviour {
 	public static int pQuantity = 1;
 
 	public Text[] item1Array;
-	 float val;
+	 float tutorialStep;
 
 	/// <summary>
 	/// Start-up order matters: shared values are loaded before the bars and labels are drawn from
@@ -856,13 +856,13 @@ public class GameManager : MonoBehaviour {
 	/// One shared particle serves all buttons, so a second click within 0.55 seconds moves it and
 	/// the first stop call ends the newer animation early.
 	/// </summary>
-	void ShowSparkleAnim(int val)
+	void ShowSparkleAnim(int index)
 	{
 		for (int i = 0; i <12; i++) {
 			// The sparkle and sound play only for businesses without a hired manager.
-			if (i == val && (PlayerPrefs.GetString ("IsManagerHire" + i) != "Yes")) {
+			if (i == index && (PlayerPrefs.GetString ("IsManagerHire" + i) != "Yes")) {
 				
-				SparkalParticle.transform.position = clickButton [val].transform.position;
+				SparkalParticle.transform.position = clickButton [index].transform.position;
 				anim.SetBool ("isAnimate", true);
 				AudioManager.buttonEffect1 ();
 				// Stopped by name after 0.55 seconds; renaming StopSparkleAnimation breaks it.
@@ -881,8 +881,8 @@ public class GameManager : MonoBehaviour {
 	/// </summary>
 	public void GameStartUp()
 	{
-		val++;
-		PlayerPrefs.SetFloat ("GameStart",val);
+		tutorialStep++;
+		PlayerPrefs.SetFloat ("GameStart",tutorialStep);
 		// On the fourth step the first arrow is hidden and the second shown; GameObject.Find only
 		// finds the first arrow while it is still active.
 		if (PlayerPrefs.GetFloat ("GameStart") == 4.0f) {

@@ -24,22 +24,22 @@ public class GameSleepingHandling : MonoBehaviour {
 
 	}
 		
-	void DisplaySleepTime(float val){
+	void DisplaySleepTime(float seconds){
 
 
 
-		CalculateTime (val);
+		CalculateTime (seconds);
 
-		string type = string.Empty;
+		string sleepTime = string.Empty;
 
-		type += (int)Hours;
-		type += ":";
-		type += (int)Minuts;
-		type += ":";
-		type += (int)Secont;
+		sleepTime += (int)Hours;
+		sleepTime += ":";
+		sleepTime += (int)Minuts;
+		sleepTime += ":";
+		sleepTime += (int)Secont;
 
 
-			print (type.ToString());
+			print (sleepTime.ToString());
 
 	}
 
