@@ -672,15 +672,15 @@ public class OpenBusiness : MonoBehaviour
 
     /// <summary>
     /// Shows the affordability prompt for one venture at most once across sessions. It fires only
-    /// while key "BusinessPopup" plus val equals exactly "No", then writes "yes" so later frames
+    /// while key "BusinessPopup" plus index equals exactly "No", then writes "yes" so later frames
     /// skip it. Update calls this every frame while the venture is affordable, so that write is
-    /// what prevents a repeat. The loop only acts on i == val; a val outside 0 to 11 shows nothing.
+    /// what prevents a repeat. The loop only acts on i == index; an index outside 0 to 11 shows nothing.
     /// </summary>
-    void BusinessPopupHandle(int val, string str)
+    void BusinessPopupHandle(int index, string str)
     {
         for (int i = 0; i < 12; i++)
         {
-            if (val == i && PlayerPrefs.GetString("BusinessPopup" + i) == "No")
+            if (index == i && PlayerPrefs.GetString("BusinessPopup" + i) == "No")
             {
                 PlayerPrefs.SetString("BusinessPopup" + i, "yes");
                 // Looks up the "GMScript" object by name on each call. This only happens on the
